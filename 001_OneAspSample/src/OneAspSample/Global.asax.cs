@@ -5,6 +5,7 @@ namespace OneAspSample
     using System.Web.Http;
     using System.Web.Routing;
     using Dynamicweb.AspNet.Views;
+    using TechConfMvcDemo;
 
     /// <summary>
     /// Each lifecycle handler passes its sender and arguments unchanged to the matching frontend

@@ -1,0 +1,1 @@
+<%@ Application Inherits="OneAspSample.Global" Language="C#" %>
