@@ -1,5 +1,6 @@
 namespace TechConfMvcDemo.Controllers
 {
+	using System;
 	using System.Linq;
 	using System.Web.Mvc;
 	using Dynamicweb.Content;
@@ -53,10 +54,11 @@ namespace TechConfMvcDemo.Controllers
 		[HttpPost]
 		public ActionResult Create(GuestbookEntry formEntry)
 		{
+			Page page = null;
 			try
 			{
 				// Create a new page:
-				var page = new Page(1);
+				page = new Page(1);
 				page.ParentPageID = this.PageID;
 				page.MenuText = formEntry.Name;
 				page.SetHidden(true);
@@ -74,8 +76,12 @@ namespace TechConfMvcDemo.Controllers
 				page.ItemType = "GuestbookEntry";
 				page.Save();
 			}
-			catch
+			catch (Exception exception)
 			{
+				// Remove the page that has no item, and show the form again with the error:
+				page?.Delete();
+				this.ModelState.AddModelError(string.Empty, exception.Message);
+				return this.View(formEntry);
 			}
 
 			return this.Redirect("/Guestbook");

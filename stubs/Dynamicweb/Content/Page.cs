@@ -62,5 +62,16 @@ namespace Dynamicweb.Content
 				}
 			}
 		}
+
+		/// <summary>
+		/// Removes a kept page.
+		/// </summary>
+		public void Delete()
+		{
+			lock (ItemManager.Storage)
+			{
+				ItemManager.Storage.Pages.Remove(this);
+			}
+		}
 	}
 }
