@@ -26,10 +26,10 @@ namespace TechConfMvcDemo.Controllers
 		public ActionResult Index()
 		{
 			var guestbook = ItemManager.Storage.GetByPageId<Guestbook>(this.PageID).First();
-			var model = ItemManager.Storage.GetByParentPageId<GuestbookEntry>(this.PageID);
+			var entries = ItemManager.Storage.GetByParentPageId<GuestbookEntry>(this.PageID);
 			var viewmodel = new GuestbookWithEntries();
 			viewmodel.Guestbook = guestbook;
-			viewmodel.Entries = model;
+			viewmodel.Entries = entries;
 			return this.View(viewmodel);
 		}
 
