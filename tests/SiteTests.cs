@@ -54,7 +54,7 @@ namespace TechConfMvcDemo.Tests
 	}
 
 	/// <summary>
-	/// The jobs of the site, run over HTTP as a visitor or an administrator would.
+	/// The site's pages and API, used over HTTP as a visitor or an administrator would.
 	/// </summary>
 	public class SiteTests : IClassFixture<SiteFixture>
 	{
